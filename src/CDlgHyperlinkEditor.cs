@@ -10,7 +10,7 @@ using MessageComposition.Engine;
 
 using System.Text.RegularExpressions;
 using System.Web;
-using EVVEREL.Interop;
+using C2.Interop;
 using C2Common;
 
 namespace MessageComposition.Dialogs

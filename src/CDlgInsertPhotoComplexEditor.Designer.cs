@@ -201,7 +201,7 @@ namespace MessageComposition.Dialogs
             // 
             this.m_wndLabelDimensions.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.m_wndLabelDimensions.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_wndLabelDimensions.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndLabelDimensions.Location = new System.Drawing.Point(1, 32);
             this.m_wndLabelDimensions.Name = "m_wndLabelDimensions";
             this.m_wndLabelDimensions.Size = new System.Drawing.Size(375, 33);
@@ -213,7 +213,7 @@ namespace MessageComposition.Dialogs
             // 
             this.m_ctrlLabelLearnMore.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.m_ctrlLabelLearnMore.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_ctrlLabelLearnMore.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_ctrlLabelLearnMore.LinkArea = new System.Windows.Forms.LinkArea(182, 10);
             this.m_ctrlLabelLearnMore.Location = new System.Drawing.Point(14, 10);
             this.m_ctrlLabelLearnMore.Name = "m_ctrlLabelLearnMore";

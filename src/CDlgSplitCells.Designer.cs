@@ -41,7 +41,7 @@ namespace MessageComposition.Dialogs
             // m_wndLabelColumns
             // 
             this.m_wndLabelColumns.AutoSize = true;
-            this.m_wndLabelColumns.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_wndLabelColumns.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndLabelColumns.Location = new System.Drawing.Point(14, 17);
             this.m_wndLabelColumns.Name = "m_wndLabelColumns";
             this.m_wndLabelColumns.Size = new System.Drawing.Size(117, 15);
@@ -51,7 +51,7 @@ namespace MessageComposition.Dialogs
             // m_wndLabelRows
             // 
             this.m_wndLabelRows.AutoSize = true;
-            this.m_wndLabelRows.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_wndLabelRows.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndLabelRows.Location = new System.Drawing.Point(14, 54);
             this.m_wndLabelRows.Name = "m_wndLabelRows";
             this.m_wndLabelRows.Size = new System.Drawing.Size(96, 15);
@@ -62,7 +62,7 @@ namespace MessageComposition.Dialogs
             // 
             this.m_wndBtnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.m_wndBtnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.m_wndBtnCancel.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_wndBtnCancel.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndBtnCancel.Location = new System.Drawing.Point(146, 95);
             this.m_wndBtnCancel.Name = "m_wndBtnCancel";
             this.m_wndBtnCancel.Size = new System.Drawing.Size(75, 23);
@@ -74,7 +74,7 @@ namespace MessageComposition.Dialogs
             // 
             this.m_wndBtnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.m_wndBtnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.m_wndBtnOk.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_wndBtnOk.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndBtnOk.Location = new System.Drawing.Point(65, 95);
             this.m_wndBtnOk.Name = "m_wndBtnOk";
             this.m_wndBtnOk.Size = new System.Drawing.Size(75, 23);
@@ -84,7 +84,7 @@ namespace MessageComposition.Dialogs
             // 
             // m_wndNumericColumns
             // 
-            this.m_wndNumericColumns.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_wndNumericColumns.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndNumericColumns.Location = new System.Drawing.Point(146, 15);
             this.m_wndNumericColumns.Maximum = new decimal(new int[] {
             64,
@@ -107,7 +107,7 @@ namespace MessageComposition.Dialogs
             // 
             // m_wndNumRows
             // 
-            this.m_wndNumRows.Font = C2WinUI.Controls.Defs.DefaultFont;
+            this.m_wndNumRows.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndNumRows.Location = new System.Drawing.Point(146, 52);
             this.m_wndNumRows.Maximum = new decimal(new int[] {
             12,

@@ -14,6 +14,7 @@ namespace MessageComposition.Dialogs
 
 		protected DlgInsertPictureBase(string strSource, int nWidth, int nHeight)
 		{
+			InitializeComponent();
 			Source = strSource;
 			if (!string.IsNullOrEmpty(strSource))
 			{

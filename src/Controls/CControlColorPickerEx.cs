@@ -59,6 +59,7 @@ namespace MessageComposition.Dialogs.Controls
 		/// </summary>
 		public CControlColorPickerEx()
 		{
+			InitializeComponent();
 			// The "no colour" row starts one text row below the "more colours" row, so it always
 			// sits at the bottom of the drop-down.
 			TopBoxMarginNoColor = TopBoxMarginMoreColors + TextItemHeight;
