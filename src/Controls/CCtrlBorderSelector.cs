@@ -34,13 +34,13 @@ namespace MessageComposition.Dialogs.Controls
          // Only the top row's width and colour edits are hooked, since they are the source for the
          // "same for all" copy. Every side's style combo is hooked so its fields can be enabled
          // and defaulted.
-         m_wndBorderTop.ComboBorderStyle.TextChanged += OnComboStyleSelectedValueChanged;
+         m_wndBorderTop.ComboBorderStyle.SelectedIndexChanged += OnComboStyleSelectedValueChanged;
          m_wndBorderTop.EditBorderWidthValue.TextChanged += OnComboWidthSelectedValueChanged;
-         m_wndBorderTop.ComboBorderWidthUnit.TextChanged += OnComboWidthSelectedValueChanged;
+         m_wndBorderTop.ComboBorderWidthUnit.SelectedIndexChanged += OnComboWidthSelectedValueChanged;
          m_wndBorderTop.ComboBorderColor.SelectedValueChanged += OnComboColorSelectedValueChanged;
-         m_wndBorderBottom.ComboBorderStyle.TextChanged += OnComboStyleSelectedValueChanged;
-         m_wndBorderLeft.ComboBorderStyle.TextChanged += OnComboStyleSelectedValueChanged;
-         m_wndBorderRight.ComboBorderStyle.TextChanged += OnComboStyleSelectedValueChanged;
+         m_wndBorderBottom.ComboBorderStyle.SelectedIndexChanged += OnComboStyleSelectedValueChanged;
+         m_wndBorderLeft.ComboBorderStyle.SelectedIndexChanged += OnComboStyleSelectedValueChanged;
+         m_wndBorderRight.ComboBorderStyle.SelectedIndexChanged += OnComboStyleSelectedValueChanged;
       }
 
       private static CBorderStyle GetBorderDescFromRow( CCtrlBorderSelectorRow row )

@@ -34,6 +34,7 @@ namespace MessageComposition.Dialogs.Controls
 					m_wndNumValue.Text = String.Empty;
 					m_wndComboUnit.SelectedItem = m_wndComboUnit.Items[0];
 					UpdateControlsState();
+					return;
 				}
 				// The number must lie within the NumericUpDown range (0..100000, or 0..100 for
 				// percents) or the assignment throws.
