@@ -20,7 +20,12 @@ namespace MessageComposition.Dialogs.Tests
 
 		private static string CachePath
 		{
-			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CalneLia", "SignatureEditor", "EmailTrackingParamsCache.xml"); }
+			get { return Path.Combine(Ui.SettingsFolder, "CalneLia", "SignatureEditor", "EmailTrackingParamsCache.xml"); }
+		}
+
+		public HyperlinkTests()
+		{
+			Ui.UseOwnSettingsFolder();
 		}
 
 		private static void Type(Form dialog, string strBox, string strText)

@@ -12,17 +12,21 @@ namespace MessageComposition.Dialogs.Tests
 {
 	/// <summary>
 	/// Drives the real dialogs the way a user does: WinForms timers act on a dialog once it is up,
-	/// while its modal loop runs. Settings go to a fresh folder for the whole run.
+	/// while its modal loop runs.
 	/// </summary>
 	internal static class Ui
 	{
 		private static Exception s_failure;
 
-		static Ui()
+		public static readonly string SettingsFolder = Path.Combine(Path.GetTempPath(), "dialogs-tests-" + Guid.NewGuid().ToString("N"));
+
+		/// <summary>
+		/// Points the application-data folder, where the tracking cache is stored, at this run's
+		/// own folder.
+		/// </summary>
+		public static void UseOwnSettingsFolder()
 		{
-			string strSettings = Path.Combine(Path.GetTempPath(), "dialogs-tests-" + Guid.NewGuid().ToString("N"));
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", strSettings);
-			Environment.SetEnvironmentVariable("APPDATA", strSettings);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", SettingsFolder);
 		}
 
 		/// <summary>
