@@ -109,11 +109,23 @@ namespace Example
 		}
 
 		/// <summary>
+		/// A form that its OK button closes.
+		/// </summary>
+		private static Form NewForm(string strText)
+		{
+			var form = new Form { Text = strText, ClientSize = new Size(260, 180) };
+			var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(170, 145) };
+			form.Controls.Add(ok);
+			form.AcceptButton = ok;
+			return form;
+		}
+
+		/// <summary>
 		/// A button that opens the popup colour selector under itself.
 		/// </summary>
 		private static void ShowColorForm()
 		{
-			using (var form = new Form { Text = "Colour", ClientSize = new Size(240, 80) })
+			using (var form = NewForm("Colour"))
 			using (var selector = new CPopupColorSelector())
 			{
 				var button = new Button { Text = "Colour...", Location = new Point(12, 12), Width = 120 };
@@ -129,7 +141,7 @@ namespace Example
 		/// </summary>
 		private static void ShowControlsForm()
 		{
-			using (var form = new Form { Text = "Controls", ClientSize = new Size(260, 170) })
+			using (var form = NewForm("Controls"))
 			{
 				var webSize = new CCtrlWebSize { Location = new Point(12, 12) };
 				var webUnit = new CCtrlWebUnit { Location = new Point(12, 44) };
