@@ -31,7 +31,7 @@ namespace MessageComposition.Dialogs.Controls
 		/// <summary>
 		/// What GetSelectedBox gives when the mouse is on no box.
 		/// </summary>
-		protected static readonly Point NoBox = new Point(-1, -1);
+		private static readonly Point NoBox = new Point(-1, -1);
 
 		protected DPIScaleCalculator m_scaleCalculator;
 		protected Color? m_selectedColor;
