@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using UnitType = System.Web.UI.WebControls.UnitType;
 using System.Windows.Forms;
 using MessageComposition.Dialogs.Controls;
@@ -16,24 +15,14 @@ namespace MessageComposition.Dialogs.Tests
 	{
 		private static readonly Color Black = Color.FromArgb(255, 0, 0, 0);
 
-		private static T Field<T>(object target, string strName)
-		{
-			for (Type type = target.GetType(); ; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic);
-				if (field != null)
-					return (T)field.GetValue(target);
-			}
-		}
-
 		/// <summary>
 		/// Clicks in the picker's grid (first box), on "More colors..." or on the "No color" row.
 		/// </summary>
 		private static void ClickBox(Control picker) { Ui.Click(picker, 10, 10); }
 
-		private static void ClickMoreColors(Control picker) { Ui.Click(picker, 20, Field<int>(picker, "TopBoxMarginNoColor") - 5); }
+		private static void ClickMoreColors(Control picker) { Ui.Click(picker, 20, Ui.Field<int>(picker, "TopBoxMarginNoColor") - 5); }
 
-		private static void ClickNoColor(Control picker) { Ui.Click(picker, 20, Field<int>(picker, "TopBoxMarginNoColor") + 10); }
+		private static void ClickNoColor(Control picker) { Ui.Click(picker, 20, Ui.Field<int>(picker, "TopBoxMarginNoColor") + 10); }
 
 		private static void ShowForm(Control control, Action steps)
 		{
@@ -94,7 +83,7 @@ namespace MessageComposition.Dialogs.Tests
 
 				Ui.WhenShown(form => form.GetType().Name == "DialogForm", form =>
 				{
-					Field<ColorDialog>(form, "owner").Color = Color.Red;
+					Ui.Field<ColorDialog>(form, "owner").Color = Color.Red;
 					Descendants(form).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
 				});
 				ClickMoreColors(picker);
@@ -125,7 +114,7 @@ namespace MessageComposition.Dialogs.Tests
 			var button = new Button();
 			ShowForm(button, () =>
 			{
-				var picker = Field<CControlColorPickerEx>(selector, "m_wndColorPicker");
+				var picker = Ui.Field<CControlColorPickerEx>(selector, "m_wndColorPicker");
 				selector.Show(button);
 				Assert.True(picker.Visible);
 				ClickBox(picker);

@@ -100,6 +100,19 @@ namespace MessageComposition.Dialogs.Tests
 			throw new MissingMethodException(target.GetType().Name, strMethod);
 		}
 
+		/// <summary>
+		/// A private field, declared on the object's type or one of its bases.
+		/// </summary>
+		public static T Field<T>(object target, string strName)
+		{
+			for (Type type = target.GetType(); ; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic);
+				if (field != null)
+					return (T)field.GetValue(target);
+			}
+		}
+
 		public static void Click(Control control, int x, int y)
 		{
 			Call(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
@@ -121,7 +134,7 @@ namespace MessageComposition.Dialogs.Tests
 			{
 				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
 				{
-					Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+					Texts.Add(Ui.Field<string>(box, "msgbox_text"));
 					box.Close();
 				}
 			};

@@ -33,6 +33,7 @@ namespace MessageComposition.Dialogs.Controls
 		/// </summary>
 		private static readonly Point NoBox = new Point(-1, -1);
 
+		private readonly Graphics m_graphics;
 		protected DPIScaleCalculator m_scaleCalculator;
 		protected Color? m_selectedColor;
 		protected bool m_bPaletteSelected;
@@ -51,9 +52,23 @@ namespace MessageComposition.Dialogs.Controls
 
 		public CControlColorPicker()
 		{
-			m_scaleCalculator = new DPIScaleCalculator(CreateGraphics());
+			m_graphics = CreateGraphics();
+			m_scaleCalculator = new DPIScaleCalculator(m_graphics);
 			DoubleBuffered = true;
 			Paint += CControlColorPickerPaint;
+		}
+
+		/// <summary>
+		/// The font from Defs and the graphics the scale calculator reads are this control's own.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				m_fontTextIem.Dispose();
+				m_graphics.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		#region Layout
