@@ -35,9 +35,11 @@ namespace Example
 			switch (strName)
 			{
 				case "link":
-					var dlgLink = Arg(1) == null ? new CDlgHyperlinkEditor(s_editorParams, s_uriHelp)
-						: new CDlgHyperlinkEditor(s_editorParams, Arg(1), Arg(2) ?? string.Empty, Arg(3) ?? string.Empty, s_uriHelp);
-					Print(dlgLink.ShowDialog(), "Url", dlgLink.Url, "HypelinkText", dlgLink.HypelinkText, "Tooltip", dlgLink.Tooltip);
+					// Disposed here, as the editor does: Mono's finalizer would lay out a dialog that
+					// owned a warning box on its own thread and crash the exit.
+					using (var dlgLink = Arg(1) == null ? new CDlgHyperlinkEditor(s_editorParams, s_uriHelp)
+						: new CDlgHyperlinkEditor(s_editorParams, Arg(1), Arg(2) ?? string.Empty, Arg(3) ?? string.Empty, s_uriHelp))
+						Print(dlgLink.ShowDialog(), "Url", dlgLink.Url, "HypelinkText", dlgLink.HypelinkText, "Tooltip", dlgLink.Tooltip);
 					break;
 				case "link-insert":
 				case "link-edit":

@@ -146,7 +146,7 @@ namespace MessageComposition.Dialogs
                                                         };
             // set list of identities to combobox: combobox will render each item by its Name
             m_wndComboBoxMailTrackingTool.DataSource = listTrackingTools;
-            m_wndComboBoxMailTrackingTool.DisplayMember = "Name";
+            m_wndComboBoxMailTrackingTool.Format += (sender, e) => e.Value = ((IMailTrackingTool)e.ListItem).Name;
         }
         #endregion Constructors and Destructors
         
@@ -630,7 +630,6 @@ namespace MessageComposition.Dialogs
             // m_wndButtonOK
             // 
             this.m_wndButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.m_wndButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.m_wndButtonOK.Font = MessageComposition.Dialogs.Defs.DefaultFont;
             this.m_wndButtonOK.Location = new System.Drawing.Point(297, 424);
             this.m_wndButtonOK.Name = "m_wndButtonOK";

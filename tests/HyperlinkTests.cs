@@ -72,10 +72,13 @@ namespace MessageComposition.Dialogs.Tests
 					Type(dialog, "m_wndHyperlinkTextEditBox", "");
 					Type(dialog, "m_wndHyperlinkUrlEditBox", "");
 					Ui.Find<Button>(dialog, "m_wndButtonOK").PerformClick();
-					Type(dialog, "m_wndHyperlinkTextEditBox", "A");
-					Ui.Find<Button>(dialog, "m_wndButtonOK").PerformClick();
-					Assert.True(dialog.Visible);
-					Ui.Find<Button>(dialog, "m_wndBtnRemoveLink").PerformClick();
+					// Each next step runs only while the dialog is still open once its modal loop has run.
+					Ui.WhenShown(form => form == dialog, form =>
+					{
+						Type(dialog, "m_wndHyperlinkTextEditBox", "A");
+						Ui.Find<Button>(dialog, "m_wndButtonOK").PerformClick();
+						Ui.WhenShown(next => next == dialog, next => Ui.Find<Button>(dialog, "m_wndBtnRemoveLink").PerformClick());
+					});
 				});
 
 				Assert.Equal(DialogResult.Abort, result);
@@ -102,7 +105,7 @@ namespace MessageComposition.Dialogs.Tests
 			Ui.ShowDialog(dialog, () =>
 			{
 				var combo = Ui.Find<ComboBox>(dialog, "m_wndComboBoxMailTrackingTool");
-				Assert.Equal("Woopra", ((IMailTrackingTool)combo.SelectedItem).Name);
+				Assert.Equal("Woopra", combo.Text);
 				Assert.Equal("mail", Param(dialog, "woo_source").Text);
 				Assert.True(Ui.Find<Panel>(dialog, "m_wndPanelMailTracking").Visible);
 
@@ -113,6 +116,7 @@ namespace MessageComposition.Dialogs.Tests
 
 				// The campaign is carried over to the Google tool's parameter of the same kind.
 				combo.SelectedIndex = 0;
+				Assert.Equal("Google Analytics", combo.Text);
 				Assert.Equal("http://example.com/?utm_campaign=spring%20sale", UrlBox(dialog));
 				Assert.Equal("spring sale", Param(dialog, "utm_campaign").Text);
 
