@@ -158,13 +158,13 @@ namespace MessageComposition.Engine.Mshtml
 
 		/// <summary>
 		/// Puts the link in place of the selected text, or at the end of the body without a
-		/// selection.
+		/// selection; an empty text shows the URL.
 		/// </summary>
 		public void InsertHyperlink(string strUrl, string strText, string strTooltip)
 		{
 			string strAnchor = string.Format("<a href=\"{0}\"{1}>{2}</a>", WebUtility.HtmlEncode(strUrl),
 				string.IsNullOrEmpty(strTooltip) ? string.Empty : string.Format(" title=\"{0}\"", WebUtility.HtmlEncode(strTooltip)),
-				WebUtility.HtmlEncode(strText));
+				WebUtility.HtmlEncode(string.IsNullOrEmpty(strText) ? strUrl : strText));
 			HtmlTextNode textNode = string.IsNullOrEmpty(m_strSelectedText) ? null
 				: m_document.DocumentNode.Descendants().OfType<HtmlTextNode>().FirstOrDefault(node => node.Text.Contains(m_strSelectedText));
 			if (textNode == null)
@@ -181,12 +181,16 @@ namespace MessageComposition.Engine.Mshtml
 			element.GetNode().removeNode(true);
 		}
 
+		/// <summary>
+		/// The anchor's content is replaced only by a text other than its own, so its markup stays.
+		/// </summary>
 		public void UpdateHyperlink(string strUrl, string strText, string strTooltip, mshtml.IHTMLAnchorElement anchor)
 		{
 			HtmlNode node = ((CNodeAdapter)anchor).Node;
 			node.SetAttributeValue("href", strUrl);
 			node.SetAttributeValue("title", strTooltip);
-			node.InnerHtml = WebUtility.HtmlEncode(strText);
+			if (strText != ((CNodeAdapter)anchor).innerText)
+				node.InnerHtml = WebUtility.HtmlEncode(strText);
 		}
 
 		/// <summary>
