@@ -66,10 +66,14 @@ namespace Example
 					Print(dlgSplit.ShowDialog(), "Columns", dlgSplit.Columns, "Rows", dlgSplit.Rows);
 					break;
 				case "borders":
-					var dlgBorders = new CDlgBordersEditor(s_editorParams);
-					var borderResult = dlgBorders.ShowDialog();
-					var borders = dlgBorders.Borders;
-					Print(borderResult, "Top", Describe(borders.Top), "Right", Describe(borders.Right), "Left", Describe(borders.Left), "Bottom", Describe(borders.Bottom));
+					// Disposed, with the colour popups its combos opened: Mono's finalizer of a painted
+					// popup crashed the exit.
+					using (var dlgBorders = new CDlgBordersEditor(s_editorParams))
+					{
+						var borderResult = dlgBorders.ShowDialog();
+						var borders = dlgBorders.Borders;
+						Print(borderResult, "Top", Describe(borders.Top), "Right", Describe(borders.Right), "Left", Describe(borders.Left), "Bottom", Describe(borders.Bottom));
+					}
 					break;
 				case "field":
 					var placeholder = new CSamplePlaceholder();

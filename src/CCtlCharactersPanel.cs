@@ -40,6 +40,7 @@ namespace MessageComposition.Dialogs
 			FillCharactersList();
 			InitializeComponent();
 			AddCharactersToView();
+			clientGraphics.Dispose();
 		}
 
 		/// <summary>

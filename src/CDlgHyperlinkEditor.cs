@@ -76,13 +76,14 @@ namespace MessageComposition.Dialogs
             m_startupParams = startupParams;
             // This runs before InitializeComponent. m_nInitialDialogHeight is converted once
             // through CalcY, and UpdateControlsState later adds the panel height to it.
-            DPIScaleCalculator objSc = new DPIScaleCalculator(this.CreateGraphics());
+            Graphics graphics = this.CreateGraphics();
+            DPIScaleCalculator objSc = new DPIScaleCalculator(graphics);
             m_nInitialDialogHeight = objSc.CalcY(m_nInitialDialogHeight);
+            graphics.Dispose();
 
             InitializeComponent();
-            // The URL is decoded before it is shown, so "a%20b" appears as "a b". UrlDecode also
-            // turns '+' into a space.
-            Url = HttpUtility.UrlDecode(strUrl);
+            // The URL is shown as given, so its encoded query values keep their meaning.
+            Url = strUrl;
             HypelinkText = strText;
             Tooltip = strTooltip;
             
@@ -339,8 +340,10 @@ namespace MessageComposition.Dialogs
                     paramEditor.ParamValue = string.Empty;
                 }
 
-                // clear panel with params
+                // clear panel with params, and dispose the editors it held
+                List<Control> listOldEditors = this.m_wndPanelParams.Controls.Cast<Control>().ToList();
                 this.m_wndPanelParams.Controls.Clear();
+                listOldEditors.ForEach(x => x.Dispose());
                 
                 // Create param editor for each param
                 TrackingToolParams toolParams = this.m_trackingParamsCache.GetTrackingToolCache(trackingTool.Name);

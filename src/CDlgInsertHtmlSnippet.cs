@@ -30,13 +30,15 @@ namespace MessageComposition.Dialogs
 
 		private void AlignLinkWithLabelHorizontally()
 		{
-			DPIScaleCalculator scaleCalculator = new DPIScaleCalculator( CreateGraphics() );
+			Graphics graphics = CreateGraphics();
+			DPIScaleCalculator scaleCalculator = new DPIScaleCalculator( graphics );
 
 			// Puts the link just past the check box's right edge, pulled back 5 pt as scaled by
 			// CalcX, so it reads as a continuation of the label. With the designer values the edge
 			// is 14 + 410 = 424.
 			var x = m_wndCheckBoxConvertImages.Location.X + m_wndCheckBoxConvertImages.Width - scaleCalculator.CalcX( 5 /* pt */ );
 			var y = m_wndCheckBoxConvertImages.Location.Y;
+			graphics.Dispose();
 
 			m_wndLinkLocalPictures.Location = new Point( x, y );
 		}

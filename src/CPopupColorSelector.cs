@@ -148,12 +148,13 @@ namespace MessageComposition.Dialogs
 		#endregion
 
 		/// <summary>
-		/// The popup window is not disposed here.
+		/// The popup window is disposed here too.
 		/// </summary>
 		public void Dispose()
 		{
 			m_wndColorPicker.Dispose();
 			m_wndHostingPanel.Dispose();
+			m_wndPopup.Dispose();
 		}
 	}
 }

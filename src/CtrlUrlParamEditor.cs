@@ -29,7 +29,8 @@ namespace MessageComposition.Dialogs
             // The info icon gets a tooltip only when the parameter has help text.
             if (!string.IsNullOrEmpty(param.Info))
             {
-                ToolTip toltip = new ToolTip();
+                components = new Container();
+                ToolTip toltip = new ToolTip(components);
                 toltip.SetToolTip(m_wndIconInfo, param.Info);
             }
 

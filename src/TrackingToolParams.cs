@@ -31,8 +31,8 @@ namespace MessageComposition.Dialogs
 
         public void AddParam(string strParamName, string strValue)
         {
-            // Case-insensitive match here, while GetParams compares exactly; names are lower-cased
-            // on creation, so a mixed-case lookup in GetParams misses.
+            // Names match without regard to case, here and in GetParams, because they are
+            // lower-cased on creation.
             TrackingParamValues prams = Params.FirstOrDefault(x => String.Compare(x.ParamName, strParamName, StringComparison.OrdinalIgnoreCase) == 0);
             if (prams == null)
             {
@@ -46,7 +46,7 @@ namespace MessageComposition.Dialogs
         public TrackingParamValues GetParams(string strParamName)
         {
             // An unknown name yields a fresh empty entry that is not added to Params.
-            TrackingParamValues prams = Params.FirstOrDefault(x => x.ParamName == strParamName);
+            TrackingParamValues prams = Params.FirstOrDefault(x => String.Compare(x.ParamName, strParamName, StringComparison.OrdinalIgnoreCase) == 0);
             if (prams == null)
                 return new TrackingParamValues(strParamName);
 

@@ -73,11 +73,11 @@ namespace MessageComposition.Engine.Mshtml
 
 		public string innerText { get { return HtmlEntity.DeEntitize(Node.InnerText); } }
 
-		public string title { get { return Node.GetAttributeValue("title", string.Empty); } }
+		public string title { get { return HtmlEntity.DeEntitize(Node.GetAttributeValue("title", string.Empty)); } }
 
 		public string innerHTML { get { return Node.InnerHtml; } }
 
-		public string href { get { return Node.GetAttributeValue("href", string.Empty); } }
+		public string href { get { return HtmlEntity.DeEntitize(Node.GetAttributeValue("href", string.Empty)); } }
 
 		public void removeNode(bool fDeep)
 		{
@@ -187,8 +187,8 @@ namespace MessageComposition.Engine.Mshtml
 		public void UpdateHyperlink(string strUrl, string strText, string strTooltip, mshtml.IHTMLAnchorElement anchor)
 		{
 			HtmlNode node = ((CNodeAdapter)anchor).Node;
-			node.SetAttributeValue("href", strUrl);
-			node.SetAttributeValue("title", strTooltip);
+			node.SetAttributeValue("href", WebUtility.HtmlEncode(strUrl));
+			node.SetAttributeValue("title", WebUtility.HtmlEncode(strTooltip));
 			if (strText != ((CNodeAdapter)anchor).innerText)
 				node.InnerHtml = WebUtility.HtmlEncode(strText);
 		}

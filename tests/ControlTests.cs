@@ -50,6 +50,11 @@ namespace MessageComposition.Dialogs.Tests
 				Assert.False(right.ComboBorderColor.Enabled);
 				top.BorderColor = Color.Red;
 				top.EditBorderWidthValue.Text = "3";
+
+				// A side that loses its border and gets one again takes the top row's width and colour.
+				Ui.Find<CheckBox>(dialog, "m_wndCheckStyleSameForAll").Checked = false;
+				right.ComboBorderStyle.SelectedIndex = 0;
+				right.ComboBorderStyle.SelectedIndex = 6;
 				Ui.Find<Button>(dialog, "m_wndButtonOK").PerformClick();
 			});
 

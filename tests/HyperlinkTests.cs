@@ -83,19 +83,23 @@ namespace MessageComposition.Dialogs.Tests
 
 				Assert.Equal(DialogResult.Abort, result);
 				Assert.Equal(new[] { "Please enter either display name or URL for the hyperlink.", "You didn't specify any URL address." }, boxes.Texts);
-				Assert.Equal("http://a.org/x y", dialog.Url);
+				Assert.Equal("http://a.org/x%20y", dialog.Url);
 			}
 		}
 
+		private const string EncodedUrl = "http://b.org/?q=a%26b&r=c%2Bd%25";
+
 		[Theory]
-		[InlineData(true, "http://b.org/")]
+		[InlineData(true, EncodedUrl)]
 		[InlineData(false, "")]
 		public void EmptyDisplayTextFallsBackToTheUrlOnlyWhileEnabled(bool bEnabled, string strExpected)
 		{
-			var dialog = new CDlgHyperlinkEditor(EditorParams, "http://b.org/", "", "", Help) { DisplayTextEnabled = bEnabled };
+			var dialog = new CDlgHyperlinkEditor(EditorParams, EncodedUrl, "", "", Help) { DisplayTextEnabled = bEnabled };
 			Ui.ShowDialog(dialog, () => Ui.Find<Button>(dialog, "m_wndButtonOK").PerformClick());
 
 			Assert.Equal(strExpected, dialog.HypelinkText);
+			// An unchanged link keeps its encoded query.
+			Assert.Equal(EncodedUrl, dialog.Url);
 		}
 
 		[Fact]
@@ -172,15 +176,16 @@ namespace MessageComposition.Dialogs.Tests
 		public void EditUpdatesTheAnchorOrUnwrapsItKeepingItsContent()
 		{
 			var inserter = new CHtmlDocumentHyperlinkInserter(EditorParams, Help);
-			var document = new CHtmlDocument("<p><a href=\"http://a.org/\" title=\"A\">go now</a></p>", null);
+			var document = new CHtmlDocument("<p><a href=\"http://a.org/?a=1&amp;b=2\" title=\"A\">go now</a></p>", null);
 			Ui.WhenShown<CDlgHyperlinkEditor>(dialog =>
 			{
-				Type(dialog, "m_wndHyperlinkUrlEditBox", "http://b.org/");
+				Assert.Equal("http://a.org/?a=1&b=2", UrlBox(dialog));
+				Type(dialog, "m_wndHyperlinkUrlEditBox", "http://b.org/?c=1&d=2");
 				Ui.Find<Button>(dialog, "m_wndButtonOK").PerformClick();
 			});
 			inserter.Edit(document.Anchors.Single(), document);
 			Ui.ThrowIfFailed();
-			Assert.Equal("<p><a href=\"http://b.org/\" title=\"A\">go now</a></p>", document.Html);
+			Assert.Equal("<p><a href=\"http://b.org/?c=1&amp;d=2\" title=\"A\">go now</a></p>", document.Html);
 
 			document = new CHtmlDocument("<p>Say <a href=\"http://a.org/\">go <b>now</b></a>!</p>", null);
 			Ui.WhenShown<CDlgHyperlinkEditor>(dialog => Ui.Find<Button>(dialog, "m_wndBtnRemoveLink").PerformClick());

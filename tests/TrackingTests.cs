@@ -23,7 +23,7 @@ namespace MessageComposition.Dialogs.Tests
 		}
 
 		[Fact]
-		public void ToolParamsMatchNamesAsTheirCodeSays()
+		public void ToolParamsMatchNamesIgnoringCase()
 		{
 			var toolParams = new TrackingToolParams("Google Analytics");
 			toolParams.AddParam("utm_source", "a");
@@ -31,7 +31,7 @@ namespace MessageComposition.Dialogs.Tests
 
 			Assert.Equal("google analytics", toolParams.TrackingToolName);
 			Assert.Equal(new[] { "a", "b" }, toolParams.GetParams("utm_source").Values);
-			Assert.Empty(toolParams.GetParams("UTM_SOURCE").Values);
+			Assert.Equal(new[] { "a", "b" }, toolParams.GetParams("UTM_SOURCE").Values);
 			Assert.Single(toolParams.Params);
 		}
 

@@ -118,8 +118,9 @@ namespace MessageComposition.Dialogs.Controls
 
         private void ShowPopUp()
         {
-            // A new hosting panel and popup are made on every opening; the panel is 3 px wider and
-            // 5 px taller than the drop-down, which sits 1 px up.
+            // A new hosting panel and popup are made on every opening, and the previous popup is
+            // disposed with its panel once the drop-down has moved out of it; the panel is 3 px
+            // wider and 5 px taller than the drop-down, which sits 1 px up.
             m_wndHostingPanel = new Panel();
             m_wndHostingPanel.Size = new Size(DropDownControl.AsControl().Size.Width + 3, DropDownControl.AsControl().Size.Height + 5);
             m_wndHostingPanel.BorderStyle = BorderStyle.None;
@@ -127,6 +128,8 @@ namespace MessageComposition.Dialogs.Controls
             m_wndHostingPanel.Padding = Padding.Empty;
             m_wndHostingPanel.Controls.Add(DropDownControl.AsControl());
             DropDownControl.AsControl().Location = new Point(0,-1);
+            if (m_popup != null)
+                m_popup.Dispose();
             m_popup = new CPopupWindow(m_wndHostingPanel);
             m_popup.Show(this);
         }
@@ -146,7 +149,7 @@ namespace MessageComposition.Dialogs.Controls
 
         protected override void Dispose(bool disposing)
         {
-            // Only the most recent popup is disposed.
+            // The earlier popups were disposed when the next one opened.
             base.Dispose(disposing);
             if (m_popup != null)
                 m_popup.Dispose();

@@ -97,6 +97,14 @@ namespace MessageComposition.Dialogs.Controls
          parentRow.EditBorderWidthValue.Enabled = !m_wndCheckWidthSameForAll.Checked && parentRow.ComboBorderStyle.SelectedIndex > 0;
          parentRow.ComboBorderColor.Enabled = !m_wndCheckColorSameForAll.Checked && parentRow.ComboBorderStyle.SelectedIndex > 0;
          InitBorderIfEmpty( parentRow );
+         // While the top side has a border, a side that gets one takes the top row's width and
+         // colour from the checked "same for all" boxes in place of the defaults.
+         if( parentRow.ComboBorderStyle.SelectedIndex == 0 || m_wndBorderTop.ComboBorderStyle.SelectedIndex == 0 )
+            return;
+         if( m_wndCheckWidthSameForAll.Checked )
+            this.OnCheckWidthSameForAllCheckedChanged( this, EventArgs.Empty );
+         if( m_wndCheckColorSameForAll.Checked )
+            this.OnCheckColorSameForAllCheckedChanged( this, EventArgs.Empty );
       }
 
       protected override void OnLoad( EventArgs e )
