@@ -120,7 +120,7 @@ namespace MessageComposition.Dialogs
                 var trackingCacheloader = new SettingsLoaderT<TrackingParamsCache>();
                 // Any load failure falls back to an empty cache. The file is then overwritten by
                 // the next OK whose URL contains '?'.
-                m_trackingParamsCache = (TrackingParamsCache)trackingCacheloader.Load(TrackingCachePathRel, false);
+                m_trackingParamsCache = trackingCacheloader.Load(TrackingCachePathRel, false);
             }
             catch
             {
@@ -244,7 +244,7 @@ namespace MessageComposition.Dialogs
             }
 
             Uri uri = null;
-            if (!Uri.TryCreate(m_wndHyperlinkUrlEditBox.Text, UriKind.Absolute, out uri) || (Uri)null == uri)
+            if (!Uri.TryCreate(m_wndHyperlinkUrlEditBox.Text, UriKind.Absolute, out uri) || null == uri)
             {
                 // Url is not absolute: lets have a try with global http:// prefix.
                 try

@@ -19,7 +19,7 @@ namespace MessageComposition.Dialogs
 		public int CalcY(int iHeight)
 		{
 			// Truncates toward zero: 10 at 120 DPI gives 12.5, which becomes 12.
-			return (int)((float)iHeight * ((float)m_graphics.DpiY / 96.0F));
+			return (int)(iHeight * (m_graphics.DpiY / 96.0F));
 		}
 
 		public Size CalcSize(Size size)
@@ -31,7 +31,7 @@ namespace MessageComposition.Dialogs
 
 		public int CalcX(int iValue)
 		{
-			return (int)((float)iValue * ((float)m_graphics.DpiX / 96.0F));
+			return (int)(iValue * (m_graphics.DpiX / 96.0F));
 		}
 
 		/// <summary>

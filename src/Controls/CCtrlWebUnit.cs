@@ -19,7 +19,7 @@ namespace MessageComposition.Dialogs.Controls
 				if ( string.IsNullOrEmpty(m_wndNumValue.Text) )
 					return Unit.Empty;
 
-				var size = (double) (double) m_wndNumValue.Value;
+				var size = (double) m_wndNumValue.Value;
 				var unitUnit = default(UnitType);
 				var comboItem = m_wndComboUnit.SelectedItem as CComboItemEnum<MessageComposition.Engine.UI.Unit>;
 				if ( comboItem != null )
@@ -97,7 +97,7 @@ namespace MessageComposition.Dialogs.Controls
 
 			// NumericUpDown pulls the current value down to the new Maximum, so switching to
 			// percents turns 500 into 100.
-			m_wndNumValue.Maximum = (decimal) (comboItem.Value == MessageComposition.Engine.UI.Unit.Percents ? 100 : 100000);
+			m_wndNumValue.Maximum = comboItem.Value == MessageComposition.Engine.UI.Unit.Percents ? 100 : 100000;
 		}
 	}
 }
