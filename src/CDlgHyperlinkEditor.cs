@@ -117,10 +117,10 @@ namespace MessageComposition.Dialogs
         {
             try
             {
-                var trackingCacheloader = new SettingsLoaderT<TrackingParamsCache>();
+                var trackingCacheLoader = new SettingsLoaderT<TrackingParamsCache>();
                 // Any load failure falls back to an empty cache. The file is then overwritten by
                 // the next OK whose URL contains '?'.
-                m_trackingParamsCache = trackingCacheloader.Load(TrackingCachePathRel, false);
+                m_trackingParamsCache = trackingCacheLoader.Load(TrackingCachePathRel, false);
             }
             catch
             {
@@ -312,8 +312,8 @@ namespace MessageComposition.Dialogs
             }
 
             //store cache into file
-            SettingsLoaderT<TrackingParamsCache> vcardSettingsLoader = new SettingsLoaderT<TrackingParamsCache>();
-            vcardSettingsLoader.Store(TrackingCachePathRel, this.m_trackingParamsCache);
+            SettingsLoaderT<TrackingParamsCache> trackingCacheLoader = new SettingsLoaderT<TrackingParamsCache>();
+            trackingCacheLoader.Store(TrackingCachePathRel, this.m_trackingParamsCache);
         }
 
         /// <summary>
@@ -434,10 +434,10 @@ namespace MessageComposition.Dialogs
         /// <param name="strValue">Link value to be updated.</param>
         private void RemoveUrlParam(string strParamName, string strValue)
         {
-            string strUrlWithNoNewLine = m_wndHyperlinkUrlEditBox.Text;
+            string strUrl = m_wndHyperlinkUrlEditBox.Text;
             // Create regex for replacing part of document.
             var rg = new Regex(@"(&)?" + strParamName + "=(?(1)[^$&]*|.*?($|&))", RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.Compiled);
-            Match mReplace = rg.Match(strUrlWithNoNewLine);
+            Match mReplace = rg.Match(strUrl);
 
             if (!mReplace.Success)
                 return;
@@ -452,7 +452,7 @@ namespace MessageComposition.Dialogs
         /// <param name="strValue">Link value to be updated.</param>
         private void UpdateUrlParam(string strParamName, string strValue)
         {
-            string strUrlWithNoNewLine = m_wndHyperlinkUrlEditBox.Text;
+            string strUrl = m_wndHyperlinkUrlEditBox.Text;
             // Create regex for replacing part of document.
             var rg = new Regex(strParamName + "=[^$&]*", RegexOptions.Compiled);
 
@@ -460,7 +460,7 @@ namespace MessageComposition.Dialogs
             string strNewValue = strParamName + "=" + Uri.EscapeDataString(strValue);
 
             // Search for start of a parameter in input url
-            Match mReplace = rg.Match(strUrlWithNoNewLine);
+            Match mReplace = rg.Match(strUrl);
             if (mReplace.Success)
             {
                 // if we found make a replacement
@@ -470,7 +470,7 @@ namespace MessageComposition.Dialogs
             }
 
             //insert param into url
-            if (strUrlWithNoNewLine.Contains('?'))
+            if (strUrl.Contains('?'))
             {
                 strNewValue = strNewValue.Insert(0, "&");
             }

@@ -20,12 +20,12 @@ namespace MessageComposition.Dialogs.Controls
 					return Unit.Empty;
 
 				var size = (double) m_wndNumValue.Value;
-				var unitUnit = default(UnitType);
+				var unitType = default(UnitType);
 				var comboItem = m_wndComboUnit.SelectedItem as CComboItemEnum<MessageComposition.Engine.UI.Unit>;
 				if ( comboItem != null )
-					unitUnit = MessageComposition.Engine.UI.EnumExtensions.ToWebUnit(comboItem.Value);
+					unitType = MessageComposition.Engine.UI.EnumExtensions.ToWebUnit(comboItem.Value);
 
-				return new Unit(size, unitUnit);
+				return new Unit(size, unitType);
 			}
 			set
 			{
